@@ -29,7 +29,7 @@ namespace RSIWarrior.Common
 		/// </summary>
 		protected string ReadSetting(string name)
 		{
-			XmlElement		setting	= File.Exists(_fileName) ? FindSetting(LoadSettings(), name) : null;
+			XmlElement		setting	= FindSetting(LoadSettings(), name);
 			if(setting == null)
 				throw new ConfigurationErrorsException(string.Format("Setting {0} not found", name), _fileName, 0);
 			return setting.GetAttribute("value");
