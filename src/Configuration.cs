@@ -284,16 +284,16 @@ namespace RSIWarrior.Common
 			}
 			catch{}
 			
-			// Inner catches take only ConfigurationException. A FormatException, e.g. from "abc"
-			// in ErgoReminderDisplayTimeMS, jumps to the outer catch and skips every later step in
-			// this block, so the sleep time and ShowErgoWizard keep their initializer values.
+			// The display and sleep times fall back to their defaults when missing or not a number.
+			// Any other failure, e.g. "abc" in ShowErgoWizard, jumps to the outer catch and skips
+			// every later step in this block.
 			try
 			{
 				try
 				{
 					_ergoReminderDisplayTime = TimeSpan.FromMilliseconds(double.Parse(ReadSetting("ErgoReminderDisplayTimeMS")));
 				}
-				catch (ConfigurationException)
+				catch (Exception)
 				{
 					_ergoReminderDisplayTime = TimeSpan.FromSeconds(2);
 				}
@@ -301,7 +301,7 @@ namespace RSIWarrior.Common
 				{
 					_ergoReminderSleepTime = TimeSpan.FromMinutes(double.Parse(ReadSetting("ErgoReminderSleepTimeMIN")));
 				}
-				catch (ConfigurationException)
+				catch (Exception)
 				{
 					_ergoReminderSleepTime = TimeSpan.FromMinutes(10);
 				}

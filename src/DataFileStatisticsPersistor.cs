@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Resources;
 using System.Windows.Forms;
@@ -58,10 +59,10 @@ namespace RSIWarrior.Common
 						stats				= (MachineStatistics) formatter.Deserialize(stream);
 					}
 				}
-				catch(IOException)
+				catch(Exception ex) when(ex is IOException || ex is SerializationException)
 				{
-					// On an IOException the file is closed and then deleted so the next load
-					// starts empty; a failed delete is ignored.
+					// On an IOException or a damaged file the file is closed and then deleted so
+					// the next load starts empty; a failed delete is ignored.
 					try
 					{	// destroy the file if we throw.
 						if(stream != null)

@@ -57,8 +57,7 @@ namespace RSIWarrior.Common
 					_harmonicMeanDurationMS		= stats.HarmonicMean;
 					_minPressedDurationMS		= stats.Minimum;
 					_maxPressedDurationMS		= stats.Maximum;
-					// The field named as a variation coefficient receives the sample variance.
-					_variantCoefficientMS		= stats.SampleVariance;
+					_variantCoefficientMS		= stats.SampleStandardDeviation / stats.Mean;
 				}
 				catch(Exception)
 				{

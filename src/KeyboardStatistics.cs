@@ -66,13 +66,16 @@ namespace RSIWarrior.Common
 			ICollection			keys	= _keyPressStatsByDay.Keys;
 			Statistics			stats;
 			int					weekDay;
-			foreach(DateTime day in keys)
-			{	// weekdays are weight only by number of samples,
-				// irrespective of the distribution/frequency within those samples
-				// (a distribution is not supported on a dimension/field of non-equal-distance between values)
-				stats						= (Statistics) _keyPressStatsByDay[day];
-				weekDay						= (int) day.DayOfWeek;
-				retVal[weekDay].AddDatum(stats.SampleCount);
+			lock(this)
+			{
+				foreach(DateTime day in keys)
+				{	// weekdays are weight only by number of samples,
+					// irrespective of the distribution/frequency within those samples
+					// (a distribution is not supported on a dimension/field of non-equal-distance between values)
+					stats						= (Statistics) _keyPressStatsByDay[day];
+					weekDay						= (int) day.DayOfWeek;
+					retVal[weekDay].AddDatum(stats.SampleCount);
+				}
 			}
 			
 			return retVal;
@@ -83,13 +86,16 @@ namespace RSIWarrior.Common
 		/// </summary>
 		public Statistics[] GetAllDailyKeyPressStatistics()
 		{
-			ICollection		keys	= _keyPressStatsByDay.Keys;
-			DateTime[]		days	= (new ArrayList(keys).ToArray(typeof(DateTime))) as DateTime[];
-			Array.Sort(days);
-			ArrayList		list	= new ArrayList();
-			for(int x = 0; x < days.Length; x++)
-				list.Add(_keyPressStatsByDay[days[x]]);
-			return list.ToArray(typeof(Statistics)) as Statistics[];
+			lock(this)
+			{
+				ICollection		keys	= _keyPressStatsByDay.Keys;
+				DateTime[]		days	= (new ArrayList(keys).ToArray(typeof(DateTime))) as DateTime[];
+				Array.Sort(days);
+				ArrayList		list	= new ArrayList();
+				for(int x = 0; x < days.Length; x++)
+					list.Add(_keyPressStatsByDay[days[x]]);
+				return list.ToArray(typeof(Statistics)) as Statistics[];
+			}
 		}
 
 		// throws on a key not in the Key enumeration

@@ -6,7 +6,7 @@ namespace RSIWarrior.Common
 {
 	/// <summary>
 	/// Loads stretches through a provider and validates each before returning it, so callers only
-	/// see stretches whose media files exist.
+	/// see stretches whose named media files exist; a step may have no media file.
 	/// </summary>
 	public class StretchManager
 	{
@@ -94,7 +94,7 @@ namespace RSIWarrior.Common
 
 		protected virtual StretchStep Validate(StretchStep step)
 		{
-			if(!File.Exists(step.MediaFileName))
+			if(step.MediaFileName != null && !File.Exists(step.MediaFileName))
 				throw new RSIWarriorException(string.Format("Stretch step referenced non-existant media: {0}", 
 					step.MediaFileName));
 			return step;

@@ -29,7 +29,7 @@ namespace RSIWarrior.Common
 							case "IEXPLORE.EXE":
 								productName = "Internet Explorer";
 								break;
-							case "EXPLORE.EXE":
+							case "EXPLORER.EXE":
 								productName = "Windows Explorer";
 								break;
 							case "CALC.EXE":

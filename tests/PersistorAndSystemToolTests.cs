@@ -36,6 +36,10 @@ namespace RSIWarrior.Common.Tests
 				Assert.Equal(120, loaded.Keyboard.GetSingleKeyStatistics(Key.Q).Mean);
 				Assert.Equal(90, loaded.GetDeviceUsageOverview().MeanMouseClickDuration);
 				Assert.Equal(1, loaded.Applications[0].MouseClickCount);
+
+				File.WriteAllBytes(persistor.FileName, new byte[] { 0, 1, 0, 0 });
+				Assert.Equal(0u, persistor.RetrieveMachineStatistics().GetDeviceUsageOverview().TotalKeypresses);
+				Assert.False(File.Exists(persistor.FileName));
 			}
 			finally
 			{

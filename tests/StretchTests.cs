@@ -9,8 +9,8 @@ namespace RSIWarrior.Common.Tests
 	public class StretchTests
 	{
 		/// <summary>
-		/// Serves the shipped stretches with stretch 2's first step pointing at a missing file and
-		/// stretch 4 given twice.
+		/// Serves the shipped stretches with stretch 2's first step pointing at a missing file,
+		/// stretch 3's step without media and stretch 4 given twice.
 		/// </summary>
 		private class FaultyStretchManager : StretchManager
 		{
@@ -21,6 +21,7 @@ namespace RSIWarrior.Common.Tests
 				public FaultyProvider()
 				{
 					_stretches.Single(stretch => stretch.ID == 2).Steps[0].MediaFileName	+= ".missing";
+					_stretches.Single(stretch => stretch.ID == 3).Steps[0].MediaFileName	= null;
 					_stretches	= _stretches.Concat(_stretches.Where(stretch => stretch.ID == 4)).ToArray();
 				}
 
@@ -65,6 +66,7 @@ namespace RSIWarrior.Common.Tests
 		{
 			StretchManager	manager	= new FaultyStretchManager();
 
+			Assert.Null(manager.GetStretchByID(3).Steps[0].MediaFileName);
 			Assert.Contains("ID: 99", Assert.Throws<RSIWarriorException>(() => new StretchManager().GetStretchByID(99)).Message);
 			Exception		missing	= Assert.Throws<RSIWarriorException>(() => manager.GetStretchByID(2));
 			Assert.Contains("ID: 2", missing.Message);
