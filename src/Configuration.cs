@@ -383,39 +383,39 @@ namespace RSIWarrior.Common
 
 			try
 			{				
-				_rsiRecoveryMinimumStretchInterval = TimeSpan.FromMinutes(double.Parse(ReadSetting("RSIRecoveryMinimumStretchIntervalMinutes").ToString()));
+				_rsiRecoveryMinimumStretchInterval = TimeSpan.FromMinutes(double.Parse(ReadSetting("RSIRecoveryMinimumStretchIntervalMinutes")));
 			}
 			catch{}
 			
 			try
 			{				
-				_badRSIStressPerKeySecond = double.Parse(ReadSetting("BadRSIStressPerKeySecond").ToString());
+				_badRSIStressPerKeySecond = double.Parse(ReadSetting("BadRSIStressPerKeySecond"));
 			}
 			catch{}
 			try
 			{				
-				_badRSIStressPerClickSecond = double.Parse(ReadSetting("BadRSIStressPerClickSecond").ToString());
+				_badRSIStressPerClickSecond = double.Parse(ReadSetting("BadRSIStressPerClickSecond"));
 			}
 			catch{}
 			try
 			{				
-				_badRSIStressPerMoveSecond = double.Parse(ReadSetting("BadRSIStressPerMoveSecond").ToString());
+				_badRSIStressPerMoveSecond = double.Parse(ReadSetting("BadRSIStressPerMoveSecond"));
 			}
 			catch{}
 			try
 			{				
-				_badRSIStressDecayPerSecond = double.Parse(ReadSetting("BadRSIStressDecayPerSecond").ToString());
+				_badRSIStressDecayPerSecond = double.Parse(ReadSetting("BadRSIStressDecayPerSecond"));
 			}
 			catch{}
 			try
 			{				
-				_badRSIStressTriggerLimit = double.Parse(ReadSetting("BadRSIStressTriggerLimit").ToString());
+				_badRSIStressTriggerLimit = double.Parse(ReadSetting("BadRSIStressTriggerLimit"));
 			}
 			catch{}
 
 			try
 			{				
-				_badRSIMinimumStretchInterval = TimeSpan.FromMinutes(double.Parse(ReadSetting("BadRSIMinimumStretchIntervalMinutes").ToString()));
+				_badRSIMinimumStretchInterval = TimeSpan.FromMinutes(double.Parse(ReadSetting("BadRSIMinimumStretchIntervalMinutes")));
 			}
 			catch{}
 
@@ -741,8 +741,7 @@ namespace RSIWarrior.Common
 			{
 				try
 				{
-					TimeSpan wnt = TimeSpan.FromMinutes(double.Parse(ReadSetting("ErgoReminderSleepTimeMIN")));
-					return wnt;
+					return TimeSpan.FromMinutes(double.Parse(ReadSetting("ErgoReminderSleepTimeMIN")));
 				}
 				catch
 				{
@@ -790,10 +789,9 @@ namespace RSIWarrior.Common
 			get
 			{                
 				// Adds the data folder name under that folder, e.g. <folder>\data on Windows.
-				string dataPath = ApplicationExecutablePath + 
+				return ApplicationExecutablePath + 
 					System.IO.Path.DirectorySeparatorChar + 
 					DataDirectoryName;
-				return dataPath;
 			}
 		}
 
