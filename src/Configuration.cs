@@ -97,10 +97,10 @@ namespace RSIWarrior.Common
         #region Global AutoClick Data
 
         private bool _defaultStrainGuardEnabled = true;
-        private bool _rsiGuardEnabled = true;
+        private bool _strainGuardEnabled = true;
 
         private StrainGuardType _defaultStrainGuardMode = StrainGuardType.Prevention;
-        private StrainGuardType _rsiGuardMode = StrainGuardType.Prevention;
+        private StrainGuardType _strainGuardMode = StrainGuardType.Prevention;
         
 		private int _defaultAutoClickRadius = 50;
         private int _autoClickRadius = 50;
@@ -266,7 +266,7 @@ namespace RSIWarrior.Common
 			
 			try
 			{
-				_rsiGuardEnabled = bool.Parse(ReadSetting("StrainGuardEnabled"));
+				_strainGuardEnabled = bool.Parse(ReadSetting("StrainGuardEnabled"));
 			}
 			catch{}
 
@@ -280,7 +280,7 @@ namespace RSIWarrior.Common
 
 			try
 			{
-				_rsiGuardMode = (StrainGuardType)Enum.Parse(typeof(StrainGuardType), ReadSetting("StrainGuardMode"));
+				_strainGuardMode = (StrainGuardType)Enum.Parse(typeof(StrainGuardType), ReadSetting("StrainGuardMode"));
 			}
 			catch{}
 			
@@ -588,8 +588,8 @@ namespace RSIWarrior.Common
 		}
 		public bool StrainGuardEnabled
 		{
-            get { return _rsiGuardEnabled; }
-            set { _rsiGuardEnabled = value; WriteSetting("StrainGuardEnabled", _rsiGuardEnabled.ToString()); }
+            get { return _strainGuardEnabled; }
+            set { _strainGuardEnabled = value; WriteSetting("StrainGuardEnabled", _strainGuardEnabled.ToString()); }
 		}
 
 		public StrainGuardType DefaultStrainGuardMode
@@ -599,9 +599,9 @@ namespace RSIWarrior.Common
 
 		public StrainGuardType StrainGuardMode
 		{
-            get { return _rsiGuardMode; }
+            get { return _strainGuardMode; }
             // Stored by member name, e.g. "Recovery", which is the form the constructor parses.
-            set { _rsiGuardMode = value; WriteSetting("StrainGuardMode", _rsiGuardMode.ToString()); }
+            set { _strainGuardMode = value; WriteSetting("StrainGuardMode", _strainGuardMode.ToString()); }
 		}
 
 
