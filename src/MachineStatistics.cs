@@ -111,9 +111,7 @@ namespace RSIWarrior.Common
 						sum += this.Applications[i].KeyPressCount + this.Applications[i].MouseClickCount;
 					}
 
-					// Without the double cast this would be integer division and truncate, e.g.
-					// 100*7/30 gives 23 instead of 23.3.
-					overview._remainderPercentage = Math.Round((((double)(100 * sum) / totalOperations)), 1); // the cast to double must be done at the right-hand side of the statement!
+					overview._remainderPercentage = Math.Round(100 * sum / totalOperations, 1);
 				}
 			}
 
