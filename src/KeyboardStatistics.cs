@@ -11,12 +11,12 @@ namespace RSIWarrior.Common
 		/// <summary>
 		/// One slot per Key value, 0 through 182; the array index equals the enum value.
 		/// </summary>
-		private			KeyDatum[]			_keys				= new KeyDatum[183];
+		private			KeyDatum[]			_keys				= new KeyDatum[(int) Key.Zoom + 1];
 		private			Statistics			_totalStats			= new Statistics();
 // operations
 		public KeyboardStatistics()
 		{
-			for(int x = 0; x <= 182; x++)
+			for(int x = 0; x <= (int) Key.Zoom; x++)
 				_keys[x]	= new KeyDatum((Key) x, new Statistics());
 		}
 
