@@ -40,7 +40,7 @@ namespace RSIWarrior.Common
 			private		double		_harmonicMeanDurationMS;
 			private		double		_minPressedDurationMS;
 			private		double		_maxPressedDurationMS;
-			private		double		_variantCoefficientMS;
+			private		double		_variantCoefficient;
 
 			/// <summary>
 			/// Copies the figures from the statistics object; any exception while reading them is
@@ -57,7 +57,7 @@ namespace RSIWarrior.Common
 					_harmonicMeanDurationMS		= stats.HarmonicMean;
 					_minPressedDurationMS		= stats.Minimum;
 					_maxPressedDurationMS		= stats.Maximum;
-					_variantCoefficientMS		= stats.SampleStandardDeviation / stats.Mean;
+					_variantCoefficient			= stats.SampleStandardDeviation / stats.Mean;
 				}
 				catch(Exception)
 				{
@@ -108,8 +108,8 @@ namespace RSIWarrior.Common
 
 			public double VariantCoefficient
 			{
-				get	{ return _variantCoefficientMS;	}
-				set	{ _variantCoefficientMS	= value;}
+				get	{ return _variantCoefficient;	}
+				set	{ _variantCoefficient	= value;}
 			}
 		}
 	}
