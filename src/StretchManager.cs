@@ -25,8 +25,7 @@ namespace RSIWarrior.Common
 			// id.
 			try
 			{
-				IStretchProvider		provider	= _stretchProvider;
-				return Validate(provider.LoadStretch(id));
+				return Validate(_stretchProvider.LoadStretch(id));
 			}
 			catch(Exception ex)
 			{
@@ -39,8 +38,7 @@ namespace RSIWarrior.Common
 		{
 			try
 			{
-				IStretchProvider		provider	= _stretchProvider;
-				Stretch[]				stretches	= provider.LoadStretches();
+				Stretch[]				stretches	= _stretchProvider.LoadStretches();
 				List<Stretch>			list		= new List<Stretch>();
 				foreach(Stretch stretch in stretches)
 					if(stretch.Category == category)
@@ -60,8 +58,7 @@ namespace RSIWarrior.Common
 		{
 			try
 			{
-				IStretchProvider		provider	= _stretchProvider;
-				Stretch[]				stretches	= provider.LoadStretches();
+				Stretch[]				stretches	= _stretchProvider.LoadStretches();
 				// Validated before sorting; sorting relies on Stretch being comparable.
 				return SystemTool.ArraySort(Validate(stretches));
 			}
