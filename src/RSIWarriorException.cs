@@ -4,7 +4,6 @@ namespace RSIWarrior.Common
 
     public class RSIWarriorException : ApplicationException
     {
-        // Methods
         public RSIWarriorException()
         {
         }
